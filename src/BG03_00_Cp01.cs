@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class BG03_00_Cp01 : MonoBehaviour {
+
+	//インスペクターから値を入れる
+	public GameObject zero;
+	public GameObject Move;
+	public GameObject parentObject;
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	public void ButtonPush () {
+
+		Move = GameObject.FindWithTag ("MoveManager");
+		zero = GameObject.FindWithTag ( "BG" );
+
+
+
+		MoveManager.Stage = 1;
+
+
+		Move.GetComponent<MoveManager> ().StartCoroutine ("Move");
+		Destroy (zero);
+	}
+}

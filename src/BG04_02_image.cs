@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class BG04_02_image : MonoBehaviour
+{
+	void Start ()
+	{
+		//わくが成功していたら削除
+		if (BG04_13_Cp01.CP041301 == true)
+		{
+			Destroy (gameObject);
+		}
+	}
+}

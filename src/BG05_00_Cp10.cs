@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class BG05_00_Cp10 : MonoBehaviour
+{
+    public GameObject zero;
+    public GameObject Move;
+    public GameObject parentObject;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    public void ButtonPush()
+    {
+        Move = GameObject.FindWithTag("MoveManager");
+        zero = GameObject.FindWithTag("BG");
+        MoveManager.Stage = 10;
+        if(BG05_11_Cp01.CP051301)
+        {
+            MoveManager.Stage = 11;
+        }
+        Move.GetComponent<MoveManager>().StartCoroutine("Move");
+        Destroy(zero);
+    }
+}

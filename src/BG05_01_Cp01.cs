@@ -1,0 +1,25 @@
+using UnityEngine;
+
+
+public class BG05_01_Cp01 : MonoBehaviour
+{
+    public GameObject zero;
+    public GameObject Move;
+    public GameObject parentObject;
+
+    [SerializeField] private GameObject hogePrefab;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    public void ButtonPush()
+    {
+        Move = GameObject.FindWithTag("MoveManager");
+        zero = GameObject.FindWithTag("BG");
+        MoveManager.Stage = 3;
+        Move.GetComponent<MoveManager>().StartCoroutine("Move");
+        Destroy(zero);
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BG07_021_Cp01 : MonoBehaviour {
+	public GameObject zero;
+	public GameObject one;
+	public GameObject two;
+	public GameObject parentObject;
+
+	public static bool CP0702101 = false;
+
+	// Use this for initialization
+	void Start () {
+		if (CP0702101 == true) {
+			Destroy (this.gameObject);
+		}
+	}
+
+	public void ButtonPush(){
+		if (CP0702101 == false) {
+			SoundManager.Instance.PlaySE (2);
+			zero = GameObject.FindWithTag ("Button03");
+			zero.transform.localPosition = new Vector3 (0.0f, 0.0f, 0.0f);
+			CP0702101 = true;
+			Destroy (this.gameObject);
+		} 
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Button_0104 : MonoBehaviour
+{
+		public GameObject zero;
+		public GameObject one;
+		public GameObject three;
+	
+		public static bool active0104 = false;
+	
+		private Vector3 B_Position;
+
+		[SerializeField]
+		private GameObject hogePrefab;
+	
+		// Use this for initialization
+		void Start ()
+		{
+		}
+
+	public void ButtonPush(){
+			
+				if (active0104 == false) {
+						zero.transform.position = gameObject.transform.position;
+						three = GameObject.FindWithTag ("MoveManager");
+						three.GetComponent<MoveManager> ().StartCoroutine ("Active_false");
+						active0104 = true;
+				} else {
+						zero.transform.position = new Vector3 (-500.0f, 0.0f, 0.0f);
+						one = GameObject.FindWithTag ("Item_Window");
+						Destroy (one);
+			
+						GameObject hoge = MoveManager.InstantiateGameObject(hogePrefab, transform);
+						active0104 = false;
+	}
+	
+		}
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Button_0404 : MonoBehaviour
+{
+
+
+    public GameObject zero;
+    public GameObject one;
+    public GameObject three;
+
+    Vector3 B_Position;
+    public static bool active0404 = false;
+    [SerializeField]
+    private GameObject hogePrefab;
+
+    void Start()
+    {
+
+    }
+
+    public void ButtonPush()
+    {
+
+        if (!active0404) {
+
+            zero.transform.position = this.transform.position;
+            three = GameObject.FindWithTag("MoveManager");
+            three.GetComponent<MoveManager>().StartCoroutine("Active_false");
+
+            active0404 = true;
+        }
+        else {
+
+            zero.transform.position = new Vector3(-500, 0, 0);
+            one = GameObject.FindWithTag("Item_Window");
+            GameObject.Destroy(one);
+            GameObject hoge = MoveManager.InstantiateGameObject(hogePrefab, this.transform);
+            active0404 = false;
+        }
+    }
+}

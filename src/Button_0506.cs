@@ -1,0 +1,44 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Button_0506 : MonoBehaviour
+{
+
+    public GameObject zero;
+    public GameObject one;
+    public GameObject three;
+
+    Vector3 B_Position;
+    public static bool active0506 = false;
+    [SerializeField]
+    private GameObject hogePrefab;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    public void ButtonPush()
+    {
+
+        if (!active0506) {
+
+            zero.transform.position = this.transform.position;
+            three = GameObject.FindWithTag("MoveManager");
+            three.GetComponent<MoveManager>().StartCoroutine("Active_false");
+
+            active0506 = true;
+        }
+        else {
+
+            zero.transform.position = new Vector3(-500, 0, 0);
+            one = GameObject.FindWithTag("Item_Window");
+            GameObject.Destroy(one);
+
+            GameObject hoge = MoveManager.InstantiateGameObject(hogePrefab, this.transform);
+
+            active0506 = false;
+        }
+    }
+}

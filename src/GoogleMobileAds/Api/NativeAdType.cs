@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+    //
+    // サマリー:
+    //     Native ad asset types.
+    public enum NativeAdType
+    {
+        //
+        // 摘要:
+        //     Custom native template ad type.
+        CustomTemplate = 0,
+    }
+}

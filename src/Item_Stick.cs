@@ -1,0 +1,21 @@
+/*
+ * On each push, loads the stageBG02_01 prefab from Resources and instantiates it under
+ * parentObject, keeping the prefab's local transform values.
+ */
+using UnityEngine;
+
+public class Item_Stick: MonoBehaviour{
+
+	public GameObject parentObject;
+
+	public void ButtonPush(){
+
+		GameObject obj = (GameObject)Resources.Load ("Prefabs/stageBG02_01");
+
+		GameObject a = GameObject.Instantiate (obj) as GameObject;
+		
+		a.transform.SetParent (parentObject.transform, false);
+		
+		Debug.Log ("Button Push !!");
+	}
+}

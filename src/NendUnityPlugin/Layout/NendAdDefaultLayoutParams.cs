@@ -1,0 +1,39 @@
+/*
+ * Holds a gravity value and four edge offsets for an ad view, and flattens them into one delimited
+ * string.
+ */
+using System.Text;
+using UnityEngine;
+
+namespace NendUnityPlugin.Layout
+{
+    internal class NendAdDefaultLayoutParams
+    {
+        
+        internal int gravity;
+        internal float left;
+        internal float top;
+        internal float right;
+        internal float bottom;
+
+        /// <summary>
+        /// Writes the fields in the fixed order gravity, left, top, right, bottom. For example,
+        /// gravity 3 with offsets 0, 10, 0, 0 and "," gives "3,0,10,0,0". Float values use the
+        /// current culture's number format.
+        /// </summary>
+        internal virtual string Join(string delimiter)
+        {
+            StringBuilder builder = new StringBuilder();
+            builder.Append(this.gravity);
+            builder.Append(delimiter);
+            builder.Append(this.left);
+            builder.Append(delimiter);
+            builder.Append(this.top);
+            builder.Append(delimiter);
+            builder.Append(this.right);
+            builder.Append(delimiter);
+            builder.Append(this.bottom);
+            return builder.ToString();
+        }
+    }
+}
