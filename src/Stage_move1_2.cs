@@ -51,7 +51,7 @@ public class Stage_move1_2 : MonoBehaviour
 	public void OnClick()
 	{
 
-		if (Button_0105.active0105 || Button_0205.active0205 ||BG05_08_Cp02.CP050802|| MoveManager.Level == 7) {
+		if (Button_0105.active0105 || Button_0205.active0205 ||BG03_09_Cp02.CP030902||BG04_25_Cp01.CP042501||BG05_08_Cp02.CP050802||BG06_04_Cp06.CP060406|| MoveManager.Level == 7) {
 			Debug.Log ("Button2 click!");
 			SoundManager.Instance.PlaySE (0);
 			// The stage index is parsed from the name of the object tagged Level. That name must

@@ -147,7 +147,7 @@ public abstract class GameTest
             for (int n = 1; n <= 9; n++)
             {
                 var slot = Obj("Slot0" + n, stage.Canvas, x: 100 * n, y: -300);
-                var item = stage.Items[n] = Obj("Item0" + n, slot, "Button0" + n, x: -500);
+                var item = stage.Items[n] = Obj("Bag0" + n, slot, "Button0" + n, x: -500);
                 Add<Image>(item);
                 var script = typeof(MoveManager).Assembly.GetType("Button_0" + level + "0" + n);
                 if (script == null) continue;
