@@ -144,11 +144,7 @@ namespace UnityEngine
             return op;
         }
 
-        internal static void Record(AudioClip clip, float volume)
-        {
-            Sounds.Add((clip?.name, volume));
-            Console.WriteLine($"Sound: {clip?.name} at volume {volume}");
-        }
+        internal static void Record(AudioClip clip, float volume) => Sounds.Add((clip?.name, volume));
 
         /// <summary>Instantiate: copies the tree and its components' serialized fields, with references into the tree remapped.</summary>
         internal static GameObject Clone(GameObject original, out Dictionary<Object, Object> map)
