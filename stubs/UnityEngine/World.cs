@@ -64,6 +64,9 @@ namespace UnityEngine
             UnityEngine.Time.deltaTime = deltaTime;
             Time += deltaTime;
             GuiColor = null;
+            // A tap or click between frames came in the last frame's Update, as Unity's input does, so
+            // what it destroyed is gone before this frame's Start (a new view's Start finds no old one).
+            DestroyPending();
             if (PendingLoad != null)
             {
                 var scene = PendingLoad;
@@ -88,6 +91,11 @@ namespace UnityEngine
             Coroutines.RemoveAll(co => co.done);
             foreach (var b in Behaviours.ToList()) if (Alive(b)) Send(b, "OnGUI");
             Input.pressed.Clear();
+            DestroyPending();
+        }
+
+        private static void DestroyPending()
+        {
             foreach (var obj in PendingDestroy.ToList()) DestroyNow(obj);
             PendingDestroy.Clear();
         }
