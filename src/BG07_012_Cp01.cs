@@ -22,6 +22,7 @@ public class BG07_012_Cp01 : MonoBehaviour
         if (Button_0706.active0706)
         {
             SoundManager.Instance.PlaySE(33);
+            CP0701201 = true;
             zero = GameObject.FindWithTag("CP02");
             zero.transform.localPosition = this.transform.localPosition;
         }

@@ -21,6 +21,7 @@ public class BG07_014_Cp01 : MonoBehaviour
         if (Button_0703.active0703)
         {
             SoundManager.Instance.PlaySE(12);
+            CP0701401 = true;
             zero = GameObject.FindWithTag("CP02");
             zero.transform.localPosition = new Vector3(0, 0, 0);
         }

@@ -335,6 +335,32 @@ public class Level7Tests : GameTest
         Assert.Null(GameObject.Find("Cover"));
     }
 
+    [Theory]
+    [InlineData(12, typeof(BG07_012_Cp01), 6, "SE33", 1, true)]
+    [InlineData(14, typeof(BG07_014_Cp01), 3, "SE12", 8, false)]
+    public void RevealWithItemStaysOnReturn(int view, Type script, int item, string se, int back, bool atSpot)
+    {
+        var stage = Play((back, null), (view, v =>
+        {
+            Obj("CP02", v, "CP02", x: -500);
+            Hot(v, "Spot", script);
+        }));
+        var revealed = atSpot ? SpotAt : new Vector3(0, 0, 0);
+        Tap("Go" + view);
+        Tap("Spot");
+        Assert.Empty(Host.Sounds);
+        Assert.True(Parked("CP02"));
+
+        Select(stage, item);
+        Tap("Spot");
+        Assert.Equal(se, LastSound);
+        Assert.Equal(revealed, At("CP02"));
+        Tap("Back");
+        Assert.Equal(ViewName(back), stage.View);
+        Tap("Go" + view);
+        Assert.Equal(revealed, At("CP02"));
+    }
+
     [Fact]
     public void ClearAlwaysPassesOnLevelSeven()
     {
