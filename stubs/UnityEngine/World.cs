@@ -80,10 +80,6 @@ namespace UnityEngine
                 Load(op.scene, op.additive);
                 op.isDone = true;
             }
-            // A host's tap stands for one made in the Update loop, whose destroys Unity carries out
-            // right after that loop, before the Start of what the tap instantiated.
-            foreach (var obj in PendingDestroy.ToList()) DestroyNow(obj);
-            PendingDestroy.Clear();
             for (var waiting = Behaviours.Where(b => !b.started).ToList(); waiting.Count > 0; waiting = Behaviours.Where(b => !b.started).ToList())
                 foreach (var b in waiting)
                 {
