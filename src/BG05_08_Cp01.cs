@@ -26,7 +26,7 @@ public class BG05_08_Cp01 : MonoBehaviour
             CP050801 = true;
             two = GameObject.FindWithTag("Red");
             two.transform.localPosition = new Vector3(-500, 0, 0);
-            Button_0503.active0503 = false;
+            Button_0504.active0504 = false;
             Destroy(gameObject);
         }
     }
