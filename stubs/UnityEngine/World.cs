@@ -64,6 +64,9 @@ namespace UnityEngine
             UnityEngine.Time.deltaTime = deltaTime;
             Time += deltaTime;
             GuiColor = null;
+            // A host tap between frames stands for a tap in the last frame's Update: what it
+            // destroyed is gone before this frame starts the objects it made, as in Unity.
+            FlushDestroys();
             if (PendingLoad != null)
             {
                 var scene = PendingLoad;
@@ -88,6 +91,11 @@ namespace UnityEngine
             Coroutines.RemoveAll(co => co.done);
             foreach (var b in Behaviours.ToList()) if (Alive(b)) Send(b, "OnGUI");
             Input.pressed.Clear();
+            FlushDestroys();
+        }
+
+        private static void FlushDestroys()
+        {
             foreach (var obj in PendingDestroy.ToList()) DestroyNow(obj);
             PendingDestroy.Clear();
         }
