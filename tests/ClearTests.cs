@@ -30,14 +30,7 @@ public class ClearTests : GameTest
         Tap("Item05");
         Assert.True(stage.Holds(5));
 
-        Tap("Clear", "OnClick");
-        Assert.Equal("SE0", LastSound);
-        Host.Run(1f + 2.2f + 0.1f);
-        Assert.Equal("Title", Host.LoadedScenes[Host.LoadedScenes.Count - 1]);
-
-        Host.Reset();
-        Managers();
-        Assert.True(FlagManager.Instance.flags[level]);
+        ClearPasses(level);
     }
 
     [Theory]

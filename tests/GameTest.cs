@@ -164,6 +164,18 @@ public abstract class GameTest
         return stage;
     }
 
+    /// <summary>Taps the clear button and sees it pass: SE 0, the fade to the Title, flags[level] kept for a new run.</summary>
+    protected static void ClearPasses(int level)
+    {
+        Tap("Clear", "OnClick");
+        Assert.Equal("SE0", LastSound);
+        Host.Run(1f + 2.2f + 0.1f);
+        Assert.Equal("Title", Host.LoadedScenes.Last());
+        Host.Reset();
+        Managers();
+        Assert.True(FlagManager.Instance.flags[level]);
+    }
+
     /// <summary>Selects an inventory item: its first tap.</summary>
     protected static void Select(Stage stage, int item) => Host.Tap(stage.Items[item]);
 

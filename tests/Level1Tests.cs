@@ -34,13 +34,7 @@ public abstract class PlayTest : GameTest
         Assert.Equal("stage0" + level, Host.LoadedScenes.Last());
 
         Select(stage, 5);
-        Tap("Clear", "OnClick");
-        Assert.Equal("SE0", LastSound);
-        Host.Run(1f + 2.2f + 0.1f);
-        Assert.Equal("Title", Host.LoadedScenes.Last());
-        Host.Reset();
-        Managers();
-        Assert.True(FlagManager.Instance.flags[level]);
+        ClearPasses(level);
     }
 }
 

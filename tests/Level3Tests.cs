@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>Plays a level as a line of taps and reads what the view shows.</summary>
-public abstract class PlayTest : GameTest
+public abstract class RouteTest : GameTest
 {
     private static readonly string[] digits = { "zero", "one", "two", "three", "four", "five", "six", "seven", "eight", "nine" };
 
@@ -59,7 +59,7 @@ public abstract class PlayTest : GameTest
     protected static GameObject Hidden(GameObject view, string name, string tag) => Obj(name, view, tag, x: -500);
 }
 
-public class Level3Tests : PlayTest
+public class Level3Tests : RouteTest
 {
     private const string Item04 = "To1 To2:2 Scop Back:0 To1 To4:4";
 

@@ -3,7 +3,7 @@ using EngineStandIn;
 using UnityEngine;
 using Xunit;
 
-public class Level4Tests : PlayTest
+public class Level4Tests : RouteTest
 {
     private const string Lights = "To2:2 Left:3 To8:8 To9:9 Light1 Light2 Light4 Light5 Light6 Light9 Light12 LightsEnter";
     private const string ToView6 = Lights + " Back:8 Right:4 To5:5 Dial1 Dial2*2 Dial3*5 Dial4*4 Dial5*3 Open:6";

@@ -354,12 +354,6 @@ public class Level5Tests : GameTest
         Assert.Empty(Host.Sounds);
 
         FetchItem05(stage);
-        Tap("Clear", "OnClick");
-        Assert.Equal("SE0", LastSound);
-        Host.Run(1f + 2.2f + 0.1f);
-        Assert.Equal("Title", Host.LoadedScenes[Host.LoadedScenes.Count - 1]);
-        Host.Reset();
-        Managers();
-        Assert.True(FlagManager.Instance.flags[5]);
+        ClearPasses(5);
     }
 }

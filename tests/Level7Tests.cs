@@ -365,13 +365,6 @@ public class Level7Tests : GameTest
     public void ClearAlwaysPassesOnLevelSeven()
     {
         Play();
-        Tap("Clear", "OnClick");
-        Assert.Equal("SE0", LastSound);
-        Host.Run(1f + 2.2f + 0.1f);
-        Assert.Equal("Title", Host.LoadedScenes[Host.LoadedScenes.Count - 1]);
-
-        Host.Reset();
-        Managers();
-        Assert.True(FlagManager.Instance.flags[7]);
+        ClearPasses(7);
     }
 }
