@@ -99,7 +99,6 @@ namespace EngineStandIn
 
         public static IReadOnlyList<Transform> Children(Transform parent) => parent.children;
 
-        public static float Time => (float)World.Time;
         public static IReadOnlyList<string> LoadedScenes => World.LoadedScenes;
         public static IReadOnlyList<string> OpenedUrls => World.OpenedUrls;
         public static IReadOnlyList<(string clip, float volume)> Sounds => World.Sounds;
