@@ -40,9 +40,9 @@ public class BG03_13_CP04_Rote : MonoBehaviour
 			transform.rotation = Quaternion.Euler (0,0,rot04);
 			
 			//正しい角度だったら成功
-			if ((Mathf.Abs(BG03_13_CP03_Rote.rot02 % 360) == 270 && Mathf.Abs(BG03_13_CP03_Rote.rot03 % 360) == 90) ||
-			    (Mathf.Abs(BG03_13_CP03_Rote.rot02 % 360) == 269 && Mathf.Abs(BG03_13_CP03_Rote.rot03 % 360) == 91) ||
-			    (Mathf.Abs(BG03_13_CP03_Rote.rot02 % 360) == 271 && Mathf.Abs(BG03_13_CP03_Rote.rot03 % 360) == 89) )
+			if (((BG03_13_CP03_Rote.rot02 % 360 + 360) % 360 == 270 && (BG03_13_CP03_Rote.rot03 % 360 + 360) % 360 == 90) ||
+			    ((BG03_13_CP03_Rote.rot02 % 360 + 360) % 360 == 269 && (BG03_13_CP03_Rote.rot03 % 360 + 360) % 360 == 91) ||
+			    ((BG03_13_CP03_Rote.rot02 % 360 + 360) % 360 == 271 && (BG03_13_CP03_Rote.rot03 % 360 + 360) % 360 == 89) )
 			{
 				BG03_13_CP03_Rote.Success = true;
 				Debug.Log ("Success");

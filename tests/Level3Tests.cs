@@ -293,5 +293,10 @@ public class Level3Tests : RouteTest
         Walk("Socket Star");
         Assert.Equal("SE18", LastSound);
         Assert.Equal((90f, 102f, 34f), (Angle("Star"), Angle("StarOuter"), Angle("StarInner")));
+
+        // Totals of -270 and -90 stand at 90 and 270: the mirror of the answer is no success.
+        Walk("Pentagon*5 Star Pentagon*17 Star*7");
+        Assert.Equal((90f, 270f), (Angle("StarOuter"), Angle("StarInner")));
+        Assert.False(Played(19));
     }
 }
