@@ -10,6 +10,10 @@ public class BG04_25_Cp03 : MonoBehaviour
     void Start()
     {
         zero = GameObject.FindWithTag("CP02");
+        if (CP042503)
+        {
+            zero.transform.localPosition = new Vector3(0, 0, 0);
+        }
     }
 
     public void ButtonPush()
@@ -17,6 +21,7 @@ public class BG04_25_Cp03 : MonoBehaviour
         if(Button_0404.active0404)
         {
             zero.transform.localPosition = new Vector3(0, 0, 0);
+            CP042503 = true;
             Button_0404.active0404 = false;
             red = GameObject.FindWithTag("Red");
             red.transform.localPosition = new Vector3(-500, 0, 0);

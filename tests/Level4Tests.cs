@@ -147,6 +147,8 @@ public class Level4Tests : RouteTest
         Assert.Equal(0, Pos("Vase").x);
         Assert.Equal("SE22", LastSound);
         Assert.Equal(-500, s.Red.transform.localPosition.x);
+        Walk("Back:1 To25:25");
+        Assert.Equal(0, Pos("Vase").x);
     }
 
     /// <summary>Picks up items 01 and 03 and goes to the machine at view 13.</summary>
