@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using EngineStandIn;
 using UnityEngine;
 using UnityEngine.UI;
@@ -441,4 +443,16 @@ public class CommonTests : GameTest
         Tap("Stick");
         Assert.Equal(new[] { "Stick", "stageBG02_01(Clone)" }, shown());
     }
+
+    /// <summary>Unity attaches a script only from the file named after its class, case and all.</summary>
+    [Fact]
+    public void EveryScriptLiesInTheFileOfItsClassName()
+    {
+        var src = Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "src");
+        var files = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories).Select(Path.GetFileNameWithoutExtension);
+        var scripts = typeof(MoveManager).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsGenericType);
+        Assert.Empty(scripts.Select(t => t.Name).Except(files));
+    }
+
+    private static string ThisFile([CallerFilePath] string path = "") => path;
 }
