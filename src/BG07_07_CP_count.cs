@@ -17,6 +17,9 @@ public class BG07_07_CP_count : MonoBehaviour {
 
 	public IEnumerator count(){
 		SoundManager.Instance.PlaySE (7);
+		if (stTarget.Length > 6) {
+			stTarget = stTarget.Substring (stTarget.Length - 6);
+		}
 		int st = int.Parse (stTarget);
 		Debug.Log(stTarget);
 		if (st == 359167) {

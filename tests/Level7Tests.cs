@@ -278,7 +278,8 @@ public class Level7Tests : GameTest
         Assert.Equal(ViewName(6), stage.View);
 
         Tap("Go7");
-        Enter("359167");
+        // Only the last six digits count: the wrong ones before the code drop out.
+        Enter("4444359167");
         Assert.Equal("SE20", LastSound);
         Assert.True(stage.Items[2] == null);
         Tap("Back");
