@@ -71,10 +71,9 @@ public class MoveManager : MonoBehaviour
 
         if (parent != null)
         {
-            transform.SetParent(transform.parent, false);
+            transform.SetParent(parent.root, false);
         }
 
-        transform.SetParent(parent.root, false);
         transform.localPosition = new Vector3(0f, 90, 0f);
         transform.localRotation = Quaternion.identity;
         transform.localScale = Vector3.one;
