@@ -47,7 +47,7 @@ public class SingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
     protected void Awake()
     {
         // 固有のインスタンスがあるかチェック
-        if (instance == null)
+        if (instance == null || instance == this)
         {
             // A subclass that declares its own Awake hides this one, so it must call base.Awake()
             // or registration and the duplicate check are skipped.

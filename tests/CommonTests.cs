@@ -36,10 +36,12 @@ public class CommonTests : GameTest
     [Fact]
     public void StartFadesToTitleWithBgm()
     {
-        Managers();
         var fade = FadePrefab();
         LoadScene("Start", () =>
         {
+            // Unity wakes a scene's objects in no set order: a script may reach a singleton first.
+            Managers();
+            Assert.NotNull(SoundManager.Instance);
             Add<Start_fade>(Obj("Start"), "NextSceneName", "Title", "fadeManager", fade);
             Add<BGM>(Obj("BGM"));
         });
