@@ -467,10 +467,9 @@ public class FadeManager : SingletonMonoBehaviour<FadeManager> {
 			
 		}
 		
-		// Listed scenes do nothing here. Every other scene, including stage03 and Black, takes the
-		// else branch, so stage03 is tested both against the stored value above and against a
-		// fresh draw.
-		if (scene == "Title" || scene == "stage01" || scene == "stage02" || 
+		// Listed scenes do nothing here. Every other scene, including Black, takes the else branch;
+		// stage03 is listed, so it is tested against the stored value above alone.
+		if (scene == "Title" || scene == "stage01" || scene == "stage02" || scene == "stage03" ||
 		    scene == "Review_7" || scene == "Review_3" || scene == "stage04" ||
 		    scene == "stage05" || scene == "stage06" || scene == "stage07") {
 			

@@ -100,7 +100,7 @@ public class CommonTests : GameTest
     [InlineData("Shop", 0f, true, true, 0)]
     [InlineData("Shop", 0f, false, false, 0)]
     [InlineData("stage03", 0.9f, false, true, 1)]
-    [InlineData("Shop stage03", 0.3f, false, true, 2)]
+    [InlineData("Shop stage03", 0.3f, false, true, 1)]
     [InlineData("Shop stage05", 0.6f, false, true, 1)]
     [InlineData("Shop stage07", 0.7f, false, true, 0)]
     public void TransitionAdFollowsTheRule(string scenes, float draw, bool premium, bool movieLoad, int ads)
