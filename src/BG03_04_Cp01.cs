@@ -33,7 +33,7 @@ public class BG03_04_Cp01 : MonoBehaviour {
 			c01.a = 1.0f;
 			image01.color = c01;
 
-			Color c02 = image01.color;
+			Color c02 = image02.color;
 			c02.a = 1.0f;
 			image02.color = c02;
 
@@ -58,7 +58,7 @@ public class BG03_04_Cp01 : MonoBehaviour {
 			c01.a = 1.0f;
 			image01.color = c01;
 			
-			Color c02 = image01.color;
+			Color c02 = image02.color;
 			c02.a = 1.0f;
 			image02.color = c02;
 
