@@ -38,6 +38,7 @@ public class BG06_23_CP03_Rote1 : MonoBehaviour
         if (n_r_01_6_23 == 53)
         {
             transform.rotation = Quaternion.Euler(0f, 0f, 0f);
+            rot01_6_23 = 0;
             n_r_01_6_23 = 0;
         }
 
