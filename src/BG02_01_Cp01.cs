@@ -22,7 +22,7 @@ public class BG02_01_Cp01 : MonoBehaviour
 		parentObject = GameObject.FindWithTag ("Canvas");
 		GameObject prefab = (GameObject)Resources.Load ("Prefabs/stageBG02_03");
 		MoveManager.Stage = 3;
-		GameObject instance = Instantiate (prefab) as GameObject;
+		GameObject instance = Instantiate (prefab);
 		// Passing false keeps the prefab's local layout instead of preserving its world position
 		// under the Canvas.
 		instance.transform.SetParent (parentObject.transform, false);

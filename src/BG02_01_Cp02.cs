@@ -24,7 +24,7 @@ public class BG02_01_Cp02 : MonoBehaviour {
 		MoveManager.Stage = 4;
 
 		//新しいオブジェクトを生成
-		GameObject instance = (GameObject)Instantiate (prefab);
+		GameObject instance = Instantiate (prefab);
 
 		//インスタンスを指定した親オブジェクトの子に設定する（falseなので親に合わせたポジションになる）
 		instance.transform.SetParent(parentObject.transform, false);

@@ -23,7 +23,7 @@ public class BG02_01_Cp03 : MonoBehaviour {
 		MoveManager.Stage = 7;
 
 		//新しいオブジェクトを生成
-		GameObject instance = (GameObject)Instantiate (prefab);
+		GameObject instance = Instantiate (prefab);
 
 		//インスタンスを指定した親オブジェクトの子に設定する（falseなので親に合わせたポジションになる）
 		instance.transform.SetParent(parentObject.transform, false);

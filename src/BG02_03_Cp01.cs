@@ -89,7 +89,7 @@ public class BG02_03_Cp01 : MonoBehaviour {
 				MoveManager.Stage = 5;
 
 				//新しいオブジェクトを生成
-				GameObject instance = (GameObject)Instantiate (prefab);
+				GameObject instance = Instantiate (prefab);
 
 				//インスタンスを指定した親オブジェクトの子に設定する（falseなので親に合わせたポジションになる）
 				instance.transform.SetParent(parentObject.transform, false);
@@ -113,7 +113,7 @@ public class BG02_03_Cp01 : MonoBehaviour {
 			MoveManager.Stage = 5;
 
 			//新しいオブジェクトを生成
-			GameObject instance = (GameObject)Instantiate (prefab);
+			GameObject instance = Instantiate (prefab);
 
 			//インスタンスを指定した親オブジェクトの子に設定する（falseなので親に合わせたポジションになる）
 			instance.transform.SetParent(parentObject.transform, false);

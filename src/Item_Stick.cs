@@ -12,7 +12,7 @@ public class Item_Stick: MonoBehaviour{
 
 		GameObject obj = (GameObject)Resources.Load ("Prefabs/stageBG02_01");
 
-		GameObject a = GameObject.Instantiate (obj) as GameObject;
+		GameObject a = GameObject.Instantiate (obj);
 		
 		a.transform.SetParent (parentObject.transform, false);
 		

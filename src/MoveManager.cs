@@ -57,7 +57,7 @@ public class MoveManager : MonoBehaviour
         name = "Prefabs/stageBG0"+ Level + "_0" +Stage;
         Debug.Log(name);
         GameObject obj = (GameObject)Resources.Load(name);
-        GameObject prefab = (GameObject)Instantiate(obj);
+        GameObject prefab = Instantiate(obj);
         prefab.transform.SetParent(parentObject.transform, false);
 
         StartCoroutine("Move_Button0" + Level);
