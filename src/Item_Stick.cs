@@ -10,11 +10,11 @@ public class Item_Stick: MonoBehaviour{
 
 	public void ButtonPush(){
 
-		GameObject obj = (GameObject)Resources.Load ("Prefabs/stageBG02_01");
+		GameObject prefab = (GameObject)Resources.Load ("Prefabs/stageBG02_01");
 
-		GameObject a = GameObject.Instantiate (obj);
+		GameObject instance = GameObject.Instantiate (prefab);
 		
-		a.transform.SetParent (parentObject.transform, false);
+		instance.transform.SetParent (parentObject.transform, false);
 		
 		Debug.Log ("Button Push !!");
 	}

@@ -56,9 +56,9 @@ public class MoveManager : MonoBehaviour
        
         name = "Prefabs/stageBG0"+ Level + "_0" +Stage;
         Debug.Log(name);
-        GameObject obj = (GameObject)Resources.Load(name);
-        GameObject prefab = Instantiate(obj);
-        prefab.transform.SetParent(parentObject.transform, false);
+        GameObject prefab = (GameObject)Resources.Load(name);
+        GameObject instance = Instantiate(prefab);
+        instance.transform.SetParent(parentObject.transform, false);
 
         StartCoroutine("Move_Button0" + Level);
         yield return new WaitForSeconds(0f);
