@@ -1,6 +1,6 @@
 /*
  * A click plays sound effect 34, destroys the object currently tagged Item_Window, and builds a
- * new one from hogePrefab under this transform through MoveManager.
+ * new one from hogePrefab through MoveManager, under the root of this transform.
  */
 using UnityEngine;
 

@@ -1,6 +1,6 @@
 /*
  * Like Window_0531 but with sound effect 35: it destroys the open Item_Window and instantiates
- * hogePrefab under this transform.
+ * hogePrefab under the root of this transform.
  */
 using UnityEngine;
 

@@ -1,8 +1,8 @@
 /*
  * Each press toggles two lights, the Images tagged light01 and light02, between fully opaque and
  * fully transparent. The state is recorded in the static W0609CP01, and sound effect 46 plays.
- * Because the flag is static it outlives scene reloads, so Start makes both lights opaque again
- * whenever it is true.
+ * Because the flag is static it outlives the window being closed and opened again, so Start makes
+ * both lights opaque again whenever it is true. FadeManager and Return clear it.
  */
 using UnityEngine;
 using UnityEngine.UI;
